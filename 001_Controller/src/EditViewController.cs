@@ -8,6 +8,7 @@ namespace Controller {
 
         public EditViewController(IEditView view, Entry entry) {
             _view = view;
+            _view.SetController(this);
             _model.Entry = entry;
             // Amount is shown with the current culture, so the same culture must read it back in
             // Edit.
