@@ -67,9 +67,9 @@ namespace MVVM.ViewModel
         private void EditEntry(object parameter)
         {
             // SelectedEntry can be null when nothing is selected, and it is passed on unchecked.
-            EditView evview = new EditView();
-            evview.DataContext = new EditViewViewModel(SelectedEntry, evview);
-            evview.ShowDialog();
+            EditView editView = new EditView();
+            editView.DataContext = new EditViewViewModel(SelectedEntry, editView);
+            editView.ShowDialog();
             // Saves after the dialog closes, since edits were applied in place through the
             // bindings.
             SaveToXML();
